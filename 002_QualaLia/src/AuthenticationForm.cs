@@ -275,7 +275,8 @@ namespace QualaLia
 
         private void SettingsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         private void btnLoginClose_Click(object sender, EventArgs e)
