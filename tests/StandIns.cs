@@ -70,6 +70,14 @@ public sealed class StandInService : IDisposable
         data.Save(dataFile);
     }
 
+    public void SetAccountStatus(string userName, string status)
+    {
+        XmlDocument data = new XmlDocument();
+        data.Load(dataFile);
+        ((XmlElement)data.SelectSingleNode("//User[@Name='" + userName + "']")).SetAttribute("Status", status);
+        data.Save(dataFile);
+    }
+
     public void Dispose()
     {
         process.Kill();
@@ -87,10 +95,10 @@ public sealed class BrowserStandIn
         Environment.SetEnvironmentVariable("BROWSER_LOG", log);
     }
 
-    /// <summary>The browser's name and the address it was started with, waiting a while for it to start.</summary>
-    public string Opened()
+    /// <summary>The browser's name and the address it was started with, waiting up to the given tenths of a second for it to start.</summary>
+    public string Opened(int wait = 100)
     {
-        for (int i = 0; i < 100 && !File.Exists(log); i++)
+        for (int i = 0; i < wait && !File.Exists(log); i++)
             Thread.Sleep(100);
         return File.Exists(log) ? File.ReadAllText(log).Trim() : null;
     }
