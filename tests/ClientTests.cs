@@ -172,7 +172,7 @@ public class ClientTests
             Control<Button>(form, "BtnProceed").PerformClick();
             string code = new Totp(Base32Encoding.ToBytes("JBSWY3DPEHPK3PXP")).ComputeTotp();
             EnterCode(form, code.Substring(0, 5));
-            EnterCode(form, (int.Parse(code) + 500000) % 1000000 + "");
+            EnterCode(form, ((int.Parse(code) + 500000) % 1000000).ToString("D6"));
             Assert.Equal(new[] { "Invalid Code! Please enter correct code.", "Invalid Code! Please enter correct code, for further information please contact HQ at 000-000-0000" }, dialogs.Messages);
             Assert.Null(browser.Opened(0));
 
