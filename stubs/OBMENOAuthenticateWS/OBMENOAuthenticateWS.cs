@@ -126,7 +126,7 @@ public class OBMENOAuthenticateWS
         {
             XmlElement user = FindUser(userName);
             long timeStep;
-            if (new Totp(Base32Encoding.ToBytes(user.GetAttribute("MFASecret"))).VerifyTotp(code1 + code2 + code3 + code4 + code5 + code6, out timeStep))
+            if (new Totp(Base32Encoding.ToBytes(user.GetAttribute("MFASecret"))).VerifyTotp(code1 + code2 + code3 + code4 + code5 + code6, out timeStep, VerificationWindow.RfcSpecifiedNetworkDelay))
             {
                 user.SetAttribute("MFASetUp", "true");
                 data.Save(DataFile);
