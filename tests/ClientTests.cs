@@ -141,7 +141,7 @@ public class ClientTests
             service.RegisterThisMachine("bob", "1");
             Control<RadioButton>(form, "rbtIEBrowser").Checked = true;
             Login(form, "bob", "bob-pw");
-            Assert.Equal("", string.Join("|", dialogs.Messages));
+            Assert.Empty(dialogs.Messages);
             Assert.True(Control<GroupBox>(form, "groupMFAConfigure").Visible);
 
             Control<Button>(form, "BtnMFAConfiguration").PerformClick();
