@@ -57,6 +57,24 @@ public class InstallerTests
     }
 
     [Fact]
+    public void UpdateWithoutTheSettingsXmlStillKeepsTheOldConfig()
+    {
+        string folder = Folders.New();
+        string client = Path.Combine(folder, InstallFolder + "QualaLia.exe");
+        File.WriteAllText(client, "an older client");
+        File.Copy(Path.Combine(Folders.Tests, "QualaLia.exe.config"), client + ".config");
+        Configuration oldConfig = OpenConfig(client + ".config");
+        oldConfig.AppSettings.Settings["CompanyName"].Value = "Old Company";
+        oldConfig.Save();
+
+        string output = RunInstaller(Folders.Tests, folder);
+
+        Assert.Contains("Settings has been applied successfully....", output);
+        KeyValueConfigurationCollection config = OpenConfig(client + ".config").AppSettings.Settings;
+        Assert.Equal("Old Company", config["CompanyName"].Value);
+    }
+
+    [Fact]
     public void AMissingPackageIsReportedAndTheWindowWaitsForAKey()
     {
         string installer = Folders.New();

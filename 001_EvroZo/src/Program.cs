@@ -142,15 +142,15 @@ namespace EvroZo
        {
            System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(installationPath + @"QualaLia.exe");
              
-           // Trim throws on a null value, so every field read here must be non-null. GetKeyValue
-           // supplies "" for missing keys, but values from the XML stay null if that read failed
-           // part-way.
+           // Trim throws on a null value. GetKeyValue supplies "" for missing keys; values from the
+           // XML stay null if that read failed part-way, so those are checked for null.
            if (!string.IsNullOrEmpty(oldConfig.CompanyName.Trim()))
                config.AppSettings.Settings["CompanyName"].Value = oldConfig.CompanyName;
 
-           // Unlike the fields around it, this one is copied even when empty, so a blank or null
-           // old value clears the new one.
-           config.AppSettings.Settings["CompanyName2ndLine"].Value = oldConfig.CompanyName2ndLine;
+           // Unlike the fields around it, this one is copied even when empty, so a blank old value
+           // clears the new one; a null one (never read) leaves it.
+           if (oldConfig.CompanyName2ndLine != null)
+               config.AppSettings.Settings["CompanyName2ndLine"].Value = oldConfig.CompanyName2ndLine;
 
               if (!string.IsNullOrEmpty(oldConfig.CompanyLogo.Trim()))
                   config.AppSettings.Settings["CompanyLogo"].Value = oldConfig.CompanyLogo;
@@ -168,7 +168,7 @@ namespace EvroZo
               if (!string.IsNullOrEmpty(oldConfig.ShowMachineInfo.Trim()))
                   config.AppSettings.Settings["ShowMachineInfo"].Value = oldConfig.ShowMachineInfo;
 
-              if (!string.IsNullOrEmpty(oldConfig.WSMTSSecurityURL.Trim()))
+              if (!string.IsNullOrEmpty(oldConfig.WSMTSSecurityURL?.Trim()))
                   config.AppSettings.Settings["WSMTSSecurityURL"].Value = oldConfig.WSMTSSecurityURL;
 
 
@@ -183,32 +183,30 @@ namespace EvroZo
                XmlDocument myXml = new XmlDocument();
                myXml.Load(installationPath + "OBMENOSecuritySettings.xml");
 
-               // Every block here tests for HQPhoneNumber, not for the node it writes. A missing
-               // target node therefore throws and lands in the catch, and the later writes are
-               // skipped.
-               if (myXml.DocumentElement.SelectSingleNode("HQPhoneNumber") != null)
+               // Every block tests for the node it writes, so a missing node is skipped.
+               if (myXml.DocumentElement.SelectSingleNode("CompanyName") != null)
                {
                    myXml.DocumentElement.SelectSingleNode("CompanyName").InnerText = oldConfig.CompanyName;
                }
 
-               if (myXml.DocumentElement.SelectSingleNode("HQPhoneNumber") != null)
+               if (myXml.DocumentElement.SelectSingleNode("CompanyName2ndLine") != null)
                {
                    myXml.DocumentElement.SelectSingleNode("CompanyName2ndLine").InnerText = oldConfig.CompanyName2ndLine;
                }
 
-               if (myXml.DocumentElement.SelectSingleNode("HQPhoneNumber") != null)
+               if (myXml.DocumentElement.SelectSingleNode("WS_URL") != null)
                {
                    myXml.DocumentElement.SelectSingleNode("WS_URL").InnerText = oldConfig.WSMTSSecurityURL;
 
                }
 
-               if (myXml.DocumentElement.SelectSingleNode("HQPhoneNumber") != null)
+               if (myXml.DocumentElement.SelectSingleNode("Browser") != null)
                {
                    myXml.DocumentElement.SelectSingleNode("Browser").InnerText = oldConfig.Browser;
 
                }
 
-               if (myXml.DocumentElement.SelectSingleNode("HQPhoneNumber") != null)
+               if (myXml.DocumentElement.SelectSingleNode("CompanyLogoURL") != null)
                {
                    myXml.DocumentElement.SelectSingleNode("CompanyLogoURL").InnerText = oldConfig.CompanyLogoURL;
 

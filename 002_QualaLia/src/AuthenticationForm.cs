@@ -363,6 +363,7 @@ namespace QualaLia
             }
             try
             {
+                objThread.Join();
                 strMTSURL = LoginToOBMENO();
                 string strEncryptKey = ConfigurationManager.AppSettings.Get("EK");
                 strMTSURL = Cryptogrophy.Decrypt(strMTSURL, strEncryptKey);
@@ -471,7 +472,7 @@ namespace QualaLia
                 else
                 {
                     string[] urlParts = MFAConfig.Split(',');
-                    if (urlParts.Length > 0)
+                    if (urlParts.Length > 1)
                     {
                         if (MFAConfig.Contains("Bad Data"))
                         {
