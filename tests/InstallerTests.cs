@@ -25,13 +25,7 @@ public class InstallerTests
     public void UpdateStopsTheClientInstallsAgainAndKeepsItsSettings()
     {
         string folder = Folders.New();
-        string client = Path.Combine(folder, InstallFolder + "QualaLia.exe");
-        File.WriteAllText(client, "an older client");
-        File.Copy(Path.Combine(Folders.Tests, "QualaLia.exe.config"), client + ".config");
-        Configuration oldConfig = OpenConfig(client + ".config");
-        oldConfig.AppSettings.Settings["CompanyName"].Value = "Old Company";
-        oldConfig.AppSettings.Settings["EK"].Value = "OldKey";
-        oldConfig.Save();
+        string client = InstallOldClient(folder);
         string settingsXml = Path.Combine(folder, InstallFolder + "OBMENOSecuritySettings.xml");
         File.WriteAllText(settingsXml, "<Settings><WS_URL>http://127.0.0.1:1/Old.asmx</WS_URL><Browser>Chrome</Browser><CompanyName>Old Company</CompanyName>" +
             "<CompanyName2ndLine>Old Street</CompanyName2ndLine><CompanyLogoURL>http://127.0.0.1:1/Old.png</CompanyLogoURL><HQPhoneNumber>555-0111</HQPhoneNumber></Settings>");
@@ -60,12 +54,7 @@ public class InstallerTests
     public void UpdateWithoutTheSettingsXmlStillKeepsTheOldConfig()
     {
         string folder = Folders.New();
-        string client = Path.Combine(folder, InstallFolder + "QualaLia.exe");
-        File.WriteAllText(client, "an older client");
-        File.Copy(Path.Combine(Folders.Tests, "QualaLia.exe.config"), client + ".config");
-        Configuration oldConfig = OpenConfig(client + ".config");
-        oldConfig.AppSettings.Settings["CompanyName"].Value = "Old Company";
-        oldConfig.Save();
+        string client = InstallOldClient(folder);
 
         string output = RunInstaller(Folders.Tests, folder);
 
@@ -88,6 +77,19 @@ public class InstallerTests
         Assert.Contains("Please contact your System Administrator.", output);
         Assert.Contains("Press any key to exist.", output);
         Assert.False(File.Exists(Path.Combine(folder, InstallFolder + "QualaLia.exe")));
+    }
+
+    /// <summary>Lays an older client in the install folder, with its own company name and key in its config.</summary>
+    private static string InstallOldClient(string folder)
+    {
+        string client = Path.Combine(folder, InstallFolder + "QualaLia.exe");
+        File.WriteAllText(client, "an older client");
+        File.Copy(Path.Combine(Folders.Tests, "QualaLia.exe.config"), client + ".config");
+        Configuration oldConfig = OpenConfig(client + ".config");
+        oldConfig.AppSettings.Settings["CompanyName"].Value = "Old Company";
+        oldConfig.AppSettings.Settings["EK"].Value = "OldKey";
+        oldConfig.Save();
+        return client;
     }
 
     private static Configuration OpenConfig(string file)
