@@ -33,9 +33,9 @@ namespace EvroZo
 
                 //------shut down obmeno security login & save settings-------
 
-                foreach (Process photoProcess in Process.GetProcessesByName("QualaLia"))
+                foreach (Process clientProcess in Process.GetProcessesByName("QualaLia"))
                 {
-                    photoProcess.Kill();
+                    clientProcess.Kill();
                 }
 
                 Console.WriteLine("Saving old settings ....");

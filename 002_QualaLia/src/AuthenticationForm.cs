@@ -455,8 +455,7 @@ namespace QualaLia
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                string MFAConfig = "";
-                MFAConfig = GetMFAConfiguration();
+                string MFAConfig = GetMFAConfiguration();
                 string strEncryptKey = ConfigurationManager.AppSettings.Get("EK");
                 MFAConfig = Cryptogrophy.Decrypt(MFAConfig, strEncryptKey);
                 if (string.IsNullOrEmpty(MFAConfig))
@@ -644,43 +643,41 @@ namespace QualaLia
 
         private string getLanguage()
         {
-            int range = 0;
-            range = comboBox_Language.SelectedIndex;
-            string rangeString = "";
-            switch (range)
+            string language = "";
+            switch (comboBox_Language.SelectedIndex)
             {
                 case 0:
-                    rangeString = "en-US";
+                    language = "en-US";
                     break;
                 case 1:
-                    rangeString = "en-US";
+                    language = "en-US";
                     break;
                 case 2:
-                    rangeString = "zh-CN";
+                    language = "zh-CN";
                     break;
                 case 3:
-                    rangeString = "es-ES";
+                    language = "es-ES";
                     break;
                 case 4:
-                    rangeString = "it-CH";
+                    language = "it-CH";
                     break;
                 case 5:
-                    rangeString = "ar-SA";
+                    language = "ar-SA";
                     break;
                 case 6:
-                    rangeString = "de-DE";
+                    language = "de-DE";
                     break;
                 case 7:
-                    rangeString = "pt-PT";
+                    language = "pt-PT";
                     break;
                 case 8:
-                    rangeString = "fr-FR";
+                    language = "fr-FR";
                     break;
                 default:
-                    rangeString = "en-US";
+                    language = "en-US";
                     break;
             }
-            return rangeString;
+            return language;
         }
         private bool saveSettingsXML()
         {
