@@ -27,7 +27,7 @@ namespace QualaLia
             InitializeComponent();
         }
 
-        private void SettingsForm_Load(object sender, EventArgs e)
+        private void AuthenticationForm_Load(object sender, EventArgs e)
         {
             ServicePointManager.SecurityProtocol = Tls12;
             groupMFAConfigure.Hide();
@@ -273,7 +273,7 @@ namespace QualaLia
         }
 
 
-        private void SettingsForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void AuthenticationForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason != CloseReason.ApplicationExitCall)
                 Application.Exit();
@@ -892,7 +892,7 @@ namespace QualaLia
             AcceptButton = BtnLoginByAuthenticateMFA;
         }
 
-        private void txtUserCode1_KeyUp(object sender, KeyEventArgs e)
+        private void txtUserCode1_KeyDown(object sender, KeyEventArgs e)
         {
 
             switch (e.KeyValue)
@@ -909,7 +909,7 @@ namespace QualaLia
             }
         }
 
-        private void txtUserCode2_KeyUp(object sender, KeyEventArgs e)
+        private void txtUserCode2_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyValue)
             {
@@ -930,7 +930,7 @@ namespace QualaLia
             }
         }
 
-        private void txtUserCode3_KeyUp(object sender, KeyEventArgs e)
+        private void txtUserCode3_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyValue)
             {
@@ -951,7 +951,7 @@ namespace QualaLia
             }
         }
 
-        private void txtUserCode4_KeyUp(object sender, KeyEventArgs e)
+        private void txtUserCode4_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyValue)
             {
@@ -972,7 +972,7 @@ namespace QualaLia
             }
         }
 
-        private void txtUserCode5_KeyUp(object sender, KeyEventArgs e)
+        private void txtUserCode5_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyValue)
             {
@@ -993,7 +993,7 @@ namespace QualaLia
             }
         }
 
-        private void txtUserCode6_KeyUp(object sender, KeyEventArgs e)
+        private void txtUserCode6_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyValue)
             {
@@ -1255,7 +1255,7 @@ namespace QualaLia
             this.txtUserCode6.TabIndex = 6;
             this.txtUserCode6.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtUserCode6.GotFocus += new System.EventHandler(this.txtUserCode6_GotFocus);
-            this.txtUserCode6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode6_KeyUp);
+            this.txtUserCode6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode6_KeyDown);
             // 
             // txtUserCode5
             // 
@@ -1268,7 +1268,7 @@ namespace QualaLia
             this.txtUserCode5.TabIndex = 5;
             this.txtUserCode5.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtUserCode5.GotFocus += new System.EventHandler(this.txtUserCode5_GotFocus);
-            this.txtUserCode5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode5_KeyUp);
+            this.txtUserCode5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode5_KeyDown);
             // 
             // txtUserCode4
             // 
@@ -1281,7 +1281,7 @@ namespace QualaLia
             this.txtUserCode4.TabIndex = 4;
             this.txtUserCode4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtUserCode4.GotFocus += new System.EventHandler(this.txtUserCode4_GotFocus);
-            this.txtUserCode4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode4_KeyUp);
+            this.txtUserCode4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode4_KeyDown);
             // 
             // txtUserCode3
             // 
@@ -1294,7 +1294,7 @@ namespace QualaLia
             this.txtUserCode3.TabIndex = 3;
             this.txtUserCode3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtUserCode3.GotFocus += new System.EventHandler(this.txtUserCode3_GotFocus);
-            this.txtUserCode3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode3_KeyUp);
+            this.txtUserCode3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode3_KeyDown);
             // 
             // txtUserCode2
             // 
@@ -1307,7 +1307,7 @@ namespace QualaLia
             this.txtUserCode2.TabIndex = 2;
             this.txtUserCode2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtUserCode2.GotFocus += new System.EventHandler(this.txtUserCode2_GotFocus);
-            this.txtUserCode2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode2_KeyUp);
+            this.txtUserCode2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode2_KeyDown);
             // 
             // txtUserCode1
             // 
@@ -1320,7 +1320,7 @@ namespace QualaLia
             this.txtUserCode1.TabIndex = 1;
             this.txtUserCode1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtUserCode1.GotFocus += new System.EventHandler(this.txtUserCode1_GotFocus);
-            this.txtUserCode1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode1_KeyUp);
+            this.txtUserCode1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUserCode1_KeyDown);
             // 
             // BtnLoginByAuthenticateMFA
             // 
@@ -2060,8 +2060,8 @@ namespace QualaLia
             this.Name = "AuthenticationForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "OBMENO Security Application";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SettingsForm_FormClosing);
-            this.Load += new System.EventHandler(this.SettingsForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AuthenticationForm_FormClosing);
+            this.Load += new System.EventHandler(this.AuthenticationForm_Load);
             this.tabInfo.ResumeLayout(false);
             this.tabLogin.ResumeLayout(false);
             this.tabLogin.PerformLayout();
